@@ -214,5 +214,8 @@ namespace RalveTo
         public string source { get; set; }
         public string location { get; set; }
         public double distance { get; set; }
+        public int year { get; set; }
+        public double gwp { get; set; }
+        public double price { get; set; }
     }
 }

@@ -103,6 +103,8 @@ namespace RalveTo
         public double cost { get; set; }
         public double gwpnew {get; set;}
         public double costnew { get; set;}
+        public string function { get; set; }
+        public string category { get; set; }
         
 
       public int thickness { get; set; }

@@ -155,7 +155,7 @@ namespace RalveTo
             {
                 reservation_price = 0;
                 reserv_price.Text = "0,00 DKK";
-                tot_price.Text = component_price.ToString() + ",00 DKK";
+                tot_price.Text = Convert.ToInt32(component_price).ToString() + ",00 DKK";
             }
         }
     }

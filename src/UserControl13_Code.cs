@@ -48,7 +48,7 @@ namespace RalveTo
             GMapMarker marker = new GMapMarker(new PointLatLng(latitude, longitude));
             marker.Shape = new System.Windows.Controls.Image
             {
-                Source = new BitmapImage(new Uri(@"C:\Users\ExampleUser\OneDrive - ValviNix\Desktop\Icons\project.png")),
+                Source = new BitmapImage(new Uri(@"pack://application:,,,/RalveTo;component/Icons/project.png")),
                 Width = 30,
                 Height = 30,
                 ToolTip = "Project location: " + projectLocation,
@@ -72,7 +72,7 @@ namespace RalveTo
                 GMapMarker marker = new GMapMarker(new PointLatLng(lats[i], longs[i]));
                 marker.Shape = new System.Windows.Controls.Image
                 {
-                    Source = new BitmapImage(new Uri(@"C:\Users\ExampleUser\OneDrive - ValviNix\Desktop\Icons\sticker.png")),
+                    Source = new BitmapImage(new Uri(@"pack://application:,,,/RalveTo;component/Icons/sticker.png")),
                     Width = 20,
                     Height = 20,
                     ToolTip = doners[i],

@@ -26,15 +26,17 @@ namespace RalveTo
         }
 
         /// <summary>
-        /// x is assigned after the picker whatever its result, while textblock2 changes only on OK.
+        /// x and textblock2 change together, and only on OK.
         /// </summary>
         private void browse_button_Click(object sender, RoutedEventArgs e)
         {
             Microsoft.Win32.OpenFileDialog dialog = new Microsoft.Win32.OpenFileDialog();
             dialog.InitialDirectory = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             if (dialog.ShowDialog() == true)
+            {
                 textblock2.Text = dialog.FileName;
-            x = dialog.FileName;
+                x = dialog.FileName;
+            }
         }
     }
 }

@@ -26,11 +26,10 @@ namespace RalveTo
                 // Only a real change raises the event, so setting the same value again does not
                 // notify.
                 if (m_value == value) return;
-                // The event is raised under the lowercase name "value", not the property name
-                // "Value", so bindings must use that name to be notified.
+                // The event is raised under the property's own name, which bindings match.
                 m_value = value;
                 if (PropertyChanged != null)
-                    PropertyChanged(this, new PropertyChangedEventArgs("value"));
+                    PropertyChanged(this, new PropertyChangedEventArgs("Value"));
             }
         }
 
