@@ -77,8 +77,8 @@ namespace RalveTo
         {            
             if (lvUsers.SelectedItems.Count == 0)
                 return;
-            // selected is fixed at double-click time. A later single-click on another row does not
-            // change it.
+            // Place and Replace read the highlighted row again when pressed, so a later click on
+            // another row is what the caller gets.
             selected = (ComponentDB)lvUsers.SelectedItems[0];
             place_button.IsEnabled = true;
             replace_button.IsEnabled = true;
@@ -149,6 +149,7 @@ namespace RalveTo
 
         private void place_button_Click(object sender, RoutedEventArgs e)
         {
+            selected = (ComponentDB)lvUsers.SelectedItems[0];
             place = true;
             DialogResult = true;
         }
@@ -161,6 +162,7 @@ namespace RalveTo
 
         private void replace_button_Click(object sender, RoutedEventArgs e)
         {
+            selected = (ComponentDB)lvUsers.SelectedItems[0];
             replace = true;
             DialogResult = true;
         }
