@@ -78,7 +78,7 @@ namespace RalveTo
             if (lvUsers.SelectedItems.Count == 0)
                 return;
             // Place and Replace read the highlighted row again when pressed, so a later click on
-            // another row is what the caller gets.
+            // another row is what the caller gets; with none highlighted (a filter hid it) they keep this one.
             selected = (ComponentDB)lvUsers.SelectedItems[0];
             place_button.IsEnabled = true;
             replace_button.IsEnabled = true;
@@ -149,7 +149,8 @@ namespace RalveTo
 
         private void place_button_Click(object sender, RoutedEventArgs e)
         {
-            selected = (ComponentDB)lvUsers.SelectedItems[0];
+            if (lvUsers.SelectedItems.Count > 0)
+                selected = (ComponentDB)lvUsers.SelectedItems[0];
             place = true;
             DialogResult = true;
         }
@@ -162,7 +163,8 @@ namespace RalveTo
 
         private void replace_button_Click(object sender, RoutedEventArgs e)
         {
-            selected = (ComponentDB)lvUsers.SelectedItems[0];
+            if (lvUsers.SelectedItems.Count > 0)
+                selected = (ComponentDB)lvUsers.SelectedItems[0];
             replace = true;
             DialogResult = true;
         }
