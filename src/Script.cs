@@ -55,7 +55,7 @@ namespace RalveTo
 
         /// <summary>
         /// A double-click only enables the buttons. The row is read again when Replace or Book is
-        /// pressed.
+        /// pressed; with none highlighted, they do nothing.
         /// </summary>
         private void getSelectedItem(object sender, MouseButtonEventArgs e)
         {            
@@ -73,6 +73,8 @@ namespace RalveTo
 
         private void replace_Click(object sender, RoutedEventArgs e)
         {
+            if (lvUsers.SelectedItems.Count == 0)
+                return;
             selected = (Component)lvUsers.SelectedItems[0];
             // booked tells the caller whether Replace (false) or Book (true) was pressed. Setting
             // DialogResult closes the window.
@@ -82,6 +84,8 @@ namespace RalveTo
 
         private void apply_button_Click(object sender, RoutedEventArgs e)
         {
+            if (lvUsers.SelectedItems.Count == 0)
+                return;
             selected = (Component)lvUsers.SelectedItems[0];
             booked = true;
             DialogResult = true;

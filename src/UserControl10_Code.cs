@@ -76,8 +76,8 @@ namespace RalveTo
             DoubleAnimation doubleanimation1 = new DoubleAnimation(percent1 * 3.5, duration);
             bar_Cost.BeginAnimation(Rectangle.WidthProperty, doubleanimation1);
 
-            // Replace and Book stay disabled until this point, so their handlers can assume a
-            // selected item.
+            // Replace and Book stay disabled until this point; with no row highlighted later, they
+            // keep the one clicked last.
             replace.IsEnabled = true;
             apply_button.IsEnabled = true;
         }
@@ -94,14 +94,16 @@ namespace RalveTo
         /// </summary>
         private void replace_Click(object sender, RoutedEventArgs e)
         {
-            selected = (Component)this.lvUsers.SelectedItems[0];
+            if (this.lvUsers.SelectedItems.Count > 0)
+                selected = (Component)this.lvUsers.SelectedItems[0];
             booked = false;
             this.DialogResult = true;
         }
 
         private void apply_button_Click(object sender, RoutedEventArgs e)
         {
-            selected = (Component)this.lvUsers.SelectedItems[0];
+            if (this.lvUsers.SelectedItems.Count > 0)
+                selected = (Component)this.lvUsers.SelectedItems[0];
             booked = true;
             this.DialogResult = true;
         }

@@ -76,7 +76,7 @@ namespace RalveTo
 
         /// <summary>
         /// Clicking anywhere in the list unlocks the options even if no row ends up selected, so
-        /// Apply relies on the combobox having been picked after this.
+        /// Apply checks for a row itself.
         /// </summary>
         private void getSelectedItem(object sender, MouseButtonEventArgs e)
         {
@@ -117,13 +117,15 @@ namespace RalveTo
 
         private void combobox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            apply_button.IsEnabled = true;
+            // Switching mode clears the choice, which raises this too and disables Apply again.
+            apply_button.IsEnabled = combobox.SelectedItem != null;
         }
 
         private void apply_button_Click(object sender, RoutedEventArgs e)
         {
-            // Assumes a row is selected; Apply is only enabled after a combobox choice, which
-            // first needs a click in the list.
+            // A click on empty space also unlocks the options, so Apply waits for a row.
+            if (lvUsers.SelectedItems.Count == 0)
+                return;
             this.selected = (Component)lvUsers.SelectedItems[0];
             this.DialogResult = true;
         }

@@ -163,9 +163,16 @@ namespace RalveTo
             }
 
             // The window is hidden so the user can look at the model; picking with
-            // ObjectType.Nothing just waits until the user finishes or cancels.
+            // ObjectType.Nothing just waits until the user finishes or cancels. Revit reports a
+            // cancel (Escape) by throwing, and the overrides are cleared all the same.
             this.Hide();
-            IList<Reference> objs = uidoc.Selection.PickObjects(Autodesk.Revit.UI.Selection.ObjectType.Nothing);
+            try
+            {
+                IList<Reference> objs = uidoc.Selection.PickObjects(Autodesk.Revit.UI.Selection.ObjectType.Nothing);
+            }
+            catch (Autodesk.Revit.Exceptions.OperationCanceledException)
+            {
+            }
             // A new, empty settings object clears the overrides from all walls once the user
             // returns.
             ogssplines = new OverrideGraphicSettings();

@@ -111,12 +111,15 @@ namespace RalveTo
 
         private void combobox_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            apply_button.IsEnabled = true;
+            // Switching mode clears the choice, which raises this too and disables Apply again.
+            apply_button.IsEnabled = combobox.SelectedItem != null;
         }
 
         private void apply_button_Click(object sender, RoutedEventArgs e)
         {
-            // SelectionMode is Single, so index 0 is the one chosen row.
+            // SelectionMode is Single, so index 0 is the one chosen row; with none, Apply waits.
+            if (lvUsers.SelectedItems.Count == 0)
+                return;
             selected = (Component)lvUsers.SelectedItems[0];
             DialogResult = true;
         }

@@ -104,11 +104,22 @@ namespace Autodesk.Revit.UI.Selection
     public class Selection
     {
         /// <summary>
-        /// Revit waits here while the user picks in the model; with no model, nothing is picked.
+        /// Revit waits here while the user picks in the model and throws
+        /// Exceptions.OperationCanceledException on Escape; with no model, nothing is picked.
         /// </summary>
         public IList<DB.Reference> PickObjects(ObjectType objectType)
         {
             return new List<DB.Reference>();
         }
+    }
+}
+
+namespace Autodesk.Revit.Exceptions
+{
+    /// <summary>
+    /// Thrown when the user cancels an operation, such as a pick.
+    /// </summary>
+    public class OperationCanceledException : Exception
+    {
     }
 }
