@@ -30,13 +30,13 @@ namespace RalveTo
                 ui.Close();
 
             // One flag per entry of constructions, in the same order.
-            List<bool> prova = new List<bool>();
+            List<bool> ticks = new List<bool>();
             for(int i = 0; i < constructions.Count; i++)
             {
-                prova.Add(ui.constructions[i].value);
+                ticks.Add(ui.constructions[i].value);
             }
 
-            return prova;
+            return ticks;
         }
 
 

@@ -49,30 +49,30 @@ namespace RalveTo
         /// </summary>
         private void DisableCB(object sender, RoutedEventArgs e)
         {
-            List<double> prices = new List<double>();
-            List<double> prices2 = new List<double>();
+            List<double> prices_win = new List<double>();
+            List<double> prices_doo = new List<double>();
 
             for (int i = 0; i < windows.Count; i++)
             {
                 if (!windows[i].active)
-                    prices.Add(0);
+                    prices_win.Add(0);
                 else
                 {
-                    prices.Add(windows[i].price);
+                    prices_win.Add(windows[i].price);
                 }
             }
 
             for (int i = 0; i < doors.Count; i++)
             {
                 if (!doors[i].active)
-                    prices2.Add(0);
+                    prices_doo.Add(0);
                 else
                 {
-                    prices2.Add(doors[i].price);
+                    prices_doo.Add(doors[i].price);
                 }
             }
 
-            component_price = prices.Sum() + prices2.Sum();
+            component_price = prices_win.Sum() + prices_doo.Sum();
 
             // Convert.ToInt32 rounds half to even, so 2.5 shows as 2; the ",00" is fixed text, not
             // real decimals.
@@ -96,30 +96,30 @@ namespace RalveTo
 
         private void EnableCB(object sender, RoutedEventArgs e)
         {
-            List<double> prices = new List<double>();
-            List<double> prices2 = new List<double>();
+            List<double> prices_win = new List<double>();
+            List<double> prices_doo = new List<double>();
 
             for (int i = 0; i < windows.Count; i++)
             {
                 if (!windows[i].active)
-                    prices.Add(0);
+                    prices_win.Add(0);
                 else
                 {
-                    prices.Add(windows[i].price);
+                    prices_win.Add(windows[i].price);
                 }
             }
 
             for (int i = 0; i < doors.Count; i++)
             {
                 if (!doors[i].active)
-                    prices2.Add(0);
+                    prices_doo.Add(0);
                 else
                 {
-                    prices2.Add(doors[i].price);
+                    prices_doo.Add(doors[i].price);
                 }
             }
 
-            component_price = prices.Sum() + prices2.Sum();
+            component_price = prices_win.Sum() + prices_doo.Sum();
 
             compon_price.Text = Convert.ToInt32(component_price).ToString() + ",00 DKK";
 

@@ -65,8 +65,7 @@ namespace RalveTo
             // Set before the dialog opens, so a type counts as assigned even when the dialog is
             // closed without changes.
             walls[index].assigned = true;
-            bool? result = window.ShowDialog();
-            if (!(bool)result) window.Close();
+            if (window.ShowDialog() != true) window.Close();
 
             var chosenValues = new List<string>();
 
@@ -122,15 +121,15 @@ namespace RalveTo
 
             // The same settings object is used twice: first white, half-transparent and halftone
             // for all walls, then changed to dark solid for the chosen type.
-            OverrideGraphicSettings ogssplines = new OverrideGraphicSettings();
+            OverrideGraphicSettings overrides = new OverrideGraphicSettings();
 
-            ogssplines.SetSurfaceBackgroundPatternColor(new Autodesk.Revit.DB.Color(255, 255, 255));
-            ogssplines.SetSurfaceForegroundPatternColor(new Autodesk.Revit.DB.Color(255, 255, 255));
-            ElementId patternSplines = new ElementId(fillPattern);
-            ogssplines.SetSurfaceBackgroundPatternId(patternSplines);
-            ogssplines.SetSurfaceForegroundPatternId(patternSplines);
-            ogssplines.SetSurfaceTransparency(50);
-            ogssplines.SetHalftone(true);
+            overrides.SetSurfaceBackgroundPatternColor(new Autodesk.Revit.DB.Color(255, 255, 255));
+            overrides.SetSurfaceForegroundPatternColor(new Autodesk.Revit.DB.Color(255, 255, 255));
+            ElementId patternId = new ElementId(fillPattern);
+            overrides.SetSurfaceBackgroundPatternId(patternId);
+            overrides.SetSurfaceForegroundPatternId(patternId);
+            overrides.SetSurfaceTransparency(50);
+            overrides.SetHalftone(true);
 
             // Greys out every wall first, so the second pass leaves only the chosen type standing
             // out.
@@ -139,15 +138,15 @@ namespace RalveTo
                 t.Start();
                 for (var i = 0; i < this.ids.Count; i++)
                 {
-                    this.doc.ActiveView.SetElementOverrides(this.ids[i], ogssplines);
+                    this.doc.ActiveView.SetElementOverrides(this.ids[i], overrides);
                 };
                 t.Commit();
             }
 
-            ogssplines.SetSurfaceBackgroundPatternColor(new Autodesk.Revit.DB.Color(54, 59, 63));
-            ogssplines.SetSurfaceForegroundPatternColor(new Autodesk.Revit.DB.Color(54, 59, 63));
-            ogssplines.SetSurfaceTransparency(0);
-            ogssplines.SetHalftone(false);
+            overrides.SetSurfaceBackgroundPatternColor(new Autodesk.Revit.DB.Color(54, 59, 63));
+            overrides.SetSurfaceForegroundPatternColor(new Autodesk.Revit.DB.Color(54, 59, 63));
+            overrides.SetSurfaceTransparency(0);
+            overrides.SetHalftone(false);
 
             var button = sender as Button;
             var index = lvWalls.Items.IndexOf(button.DataContext);
@@ -157,7 +156,7 @@ namespace RalveTo
                 t2.Start();
                 for (var i = 0; i < this.idsbytype[index].Count; i++)
                 {
-                    this.doc.ActiveView.SetElementOverrides(this.idsbytype[index][i], ogssplines);
+                    this.doc.ActiveView.SetElementOverrides(this.idsbytype[index][i], overrides);
                 };
                 t2.Commit();
             }
@@ -168,21 +167,21 @@ namespace RalveTo
             this.Hide();
             try
             {
-                IList<Reference> objs = uidoc.Selection.PickObjects(Autodesk.Revit.UI.Selection.ObjectType.Nothing);
+                uidoc.Selection.PickObjects(Autodesk.Revit.UI.Selection.ObjectType.Nothing);
             }
             catch (Autodesk.Revit.Exceptions.OperationCanceledException)
             {
             }
             // A new, empty settings object clears the overrides from all walls once the user
             // returns.
-            ogssplines = new OverrideGraphicSettings();
+            overrides = new OverrideGraphicSettings();
 
             using (Transaction t = new Transaction(this.doc, "Set Element Override"))
             {
                 t.Start();
                 for (var i = 0; i < this.ids.Count; i++)
                 {
-                    this.doc.ActiveView.SetElementOverrides(this.ids[i], ogssplines);
+                    this.doc.ActiveView.SetElementOverrides(this.ids[i], overrides);
                 };
                 t.Commit();
             }
