@@ -90,13 +90,13 @@ namespace RalveTo
         {
             // Predicates read the combo box's current SelectedItem when they run, so refreshing
             // the view is enough to apply a new choice.
-            var view = (CollectionView)System.Windows.Data.CollectionViewSource.GetDefaultView(lvUsers.ItemsSource);
+            var view = System.Windows.Data.CollectionViewSource.GetDefaultView(lvUsers.ItemsSource);
             view.Filter = FilterCandidates;
             CollectionViewSource.GetDefaultView(lvUsers.ItemsSource).Refresh();
         }
         private void combobox_material_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            var view = (CollectionView)System.Windows.Data.CollectionViewSource.GetDefaultView(lvUsers.ItemsSource);
+            var view = System.Windows.Data.CollectionViewSource.GetDefaultView(lvUsers.ItemsSource);
             view.Filter = FilterCandidates;
             CollectionViewSource.GetDefaultView(lvUsers.ItemsSource).Refresh();
         }
@@ -170,7 +170,7 @@ namespace RalveTo
 
         private void slider_Copy_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
-            var view = (CollectionView)System.Windows.Data.CollectionViewSource.GetDefaultView(lvUsers.ItemsSource);
+            var view = System.Windows.Data.CollectionViewSource.GetDefaultView(lvUsers.ItemsSource);
             view.Filter = FilterCandidates;
             CollectionViewSource.GetDefaultView(lvUsers.ItemsSource).Refresh();
         }

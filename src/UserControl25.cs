@@ -35,7 +35,7 @@ namespace RalveTo
                 // swallowed here.
                 this.DragMove();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }

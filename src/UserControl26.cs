@@ -59,7 +59,7 @@ namespace RalveTo
             {
                 this.DragMove();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
             }
         }

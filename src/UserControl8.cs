@@ -89,7 +89,7 @@ namespace RalveTo
         {         
             // Attaching FilterCandidates here is what activates filtering. The predicates read the
             // combo box when they run, so a new choice needs only Refresh.
-            var vw = (CollectionView)CollectionViewSource.GetDefaultView(lvUsers.ItemsSource);
+            var vw = CollectionViewSource.GetDefaultView(lvUsers.ItemsSource);
             vw.Filter = FilterCandidates;
             CollectionViewSource.GetDefaultView(lvUsers.ItemsSource).Refresh();
             
@@ -97,7 +97,7 @@ namespace RalveTo
 
         private void combobox_material_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            var vw = (CollectionView)CollectionViewSource.GetDefaultView(lvUsers.ItemsSource);
+            var vw = CollectionViewSource.GetDefaultView(lvUsers.ItemsSource);
             vw.Filter = FilterCandidates;
             CollectionViewSource.GetDefaultView(lvUsers.ItemsSource).Refresh();
                    
@@ -171,7 +171,7 @@ namespace RalveTo
 
         private void slider_Copy_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
-            var vw = (CollectionView)CollectionViewSource.GetDefaultView(lvUsers.ItemsSource);
+            var vw = CollectionViewSource.GetDefaultView(lvUsers.ItemsSource);
             vw.Filter = FilterCandidates;
             CollectionViewSource.GetDefaultView(lvUsers.ItemsSource).Refresh();
 
